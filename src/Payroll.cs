@@ -49,19 +49,18 @@ public class Payroll : IDatabaseModel
     public float? Total { get; set; }
 
     /// <summary>
-    /// All terms are nullable floats, so a single null term makes Subtotal, and then Total and
-    /// CashPayment, null.
+    /// All terms are nullable floats; an empty term counts as zero.
     /// </summary>
     public void Calculate()
     {
-        // Example: salary 1000, bonuses 100 each and nothing else null gives Subtotal 1300.
-        Subtotal = Salary + AssistanceBonus + PunctualityBonus + AttitudeBonus +
-                   ExtraHoursPayment + ExtraBonus + Adjustments;
+        // Example: salary 1000, bonuses 100 each and nothing else gives Subtotal 1300.
+        Subtotal = (Salary ?? 0) + (AssistanceBonus ?? 0) + (PunctualityBonus ?? 0) + (AttitudeBonus ?? 0) +
+                   (ExtraHoursPayment ?? 0) + (ExtraBonus ?? 0) + (Adjustments ?? 0);
         // Total must be computed after Subtotal and before CashPayment because each step reads the
         // previous one.
-        Total = Subtotal - Debts - Saving;
+        Total = Subtotal - (Debts ?? 0) - (Saving ?? 0);
         // Cash is whatever the card does not cover; for example 1000 minus 400 on card leaves 600.
-        CashPayment = Total - CardPayment;
+        CashPayment = Total - (CardPayment ?? 0);
     }
 
     public object this[string property]

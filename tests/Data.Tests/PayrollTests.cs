@@ -22,18 +22,17 @@ public class PayrollTests
     }
 
     [Fact]
-    public void One_null_term_of_the_subtotal_makes_all_three_null()
+    public void Empty_terms_count_as_zero()
     {
         var payroll = new Payroll
         {
-            Salary = 1000, AssistanceBonus = 100, PunctualityBonus = 100, AttitudeBonus = 100,
-            ExtraHoursPayment = 0, Adjustments = 0, Debts = 0, Saving = 0, CardPayment = 400
+            Salary = 1000, AssistanceBonus = 100, PunctualityBonus = 100, AttitudeBonus = 100, CardPayment = 400
         };
 
         payroll.Calculate();
 
-        Assert.Null(payroll.Subtotal);
-        Assert.Null(payroll.Total);
-        Assert.Null(payroll.CashPayment);
+        Assert.Equal(1300, payroll.Subtotal);
+        Assert.Equal(1300, payroll.Total);
+        Assert.Equal(900, payroll.CashPayment);
     }
 }
